@@ -1,0 +1,9 @@
+namespace Brimerel.MIP.Platform.Domain
+{
+    /// <summary>
+    /// Application log.
+    /// </summary>
+    public interface ILog
+    {
+    }
+}
