@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress WPF ribbon (DevExpress.Xpf.Ribbon), which no registry here serves:
 // a plain WPF control in place of the backstage view, with only what the module uses.
+using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
 
@@ -17,5 +18,13 @@ namespace DevExpress.Xpf.Ribbon
     /// </summary>
     public class BackstageViewControl : ItemsControl
     {
+        public static readonly DependencyProperty SelectedTabIndexProperty =
+            DependencyProperty.Register("SelectedTabIndex", typeof(int), typeof(BackstageViewControl));
+
+        public int SelectedTabIndex
+        {
+            get { return (int)GetValue(SelectedTabIndexProperty); }
+            set { SetValue(SelectedTabIndexProperty, value); }
+        }
     }
 }
