@@ -39,7 +39,8 @@ public static class Program
     {
         var application = new Application();
         var eventAggregator = new EventAggregator();
-        var module = new ReaderSettingsModule(eventAggregator, null, null, ApplicationVersion.BasicVersion, new Authorization(args));
+        var authorization = new Authorization(args);
+        var module = new ReaderSettingsModule(eventAggregator, null, null, authorization.ApplicationVersion, authorization);
         module.Initialize();
 
         Window window = null;
