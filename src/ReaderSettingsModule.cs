@@ -69,14 +69,12 @@ namespace Brimerel.MIP.UI.Reader.Module.Settings
                   });
 
             //Set generate view function for open menu.
-            Func<System.Windows.Controls.UserControl> function1 = GetView;
             // The host calls GetView through this action, so each activation builds a new view and
             // view model with the current authorization.
-            ModuleInfo.SetAction(function1);
+            ModuleInfo.SetAction(GetView);
 
-            Func<Guid, bool> function2 = CloseView;
             // CloseView always returns true, so closing this view is never refused.
-            ModuleInfo.SetCloseAction(function2);
+            ModuleInfo.SetCloseAction(CloseView);
 
             // Runs after the subscription and actions are set, so the base sees a fully wired
             // module.
