@@ -15,10 +15,10 @@ namespace Brimerel.MIP.UI.Reader.Module.Settings.ViewModels
 
         public SettingsViewModel(Action closeAction, IAuthorization auth)
         {
-            var bcklHelper = new BackstageCreator();
+            var backstageCreator = new BackstageCreator();
             // The menu is built once here from the rights at construction; later rights changes do
             // not alter an open window.
-            BackstageMenuItems = new ObservableCollection<BackstageItemModel>(bcklHelper.GetBackstage(auth));
+            BackstageMenuItems = new ObservableCollection<BackstageItemModel>(backstageCreator.GetBackstage(auth));
             
             // Index 0 is the first item GetBackstage added, which depends on the user's rights,
             // and with no rights the list is empty.
